@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Scene loaders with no callers shown here; the methods are private and take no arguments.
+/// </summary>
+public class TitleToMenu : MonoBehaviour
+{
+    void LoadLevel ()
+    {
+        SceneManager.LoadScene("Menu");
+    }
+
+    void LoadLevel2()
+    {
+        SceneManager.LoadScene("Anim_Title");
+    }
+}
