@@ -200,7 +200,7 @@ public class InterfaceCommand : MonoBehaviour
             // A monster hit adds 1 to HealthMonsterCount on the nearest HealthMonster on the
             // collider or its parents. GetComponentInParent checks the object itself first, so a
             // child collider counts toward its parent's health.
-            if (hit.collider.tag == "Monster")
+            else if (hit.collider.tag == "Monster")
             {
                 // The impact effect lives 0.125 s and spawns at z 10. The blood splats and the
                 // miss marker spawn at z 0.
@@ -250,7 +250,7 @@ public class InterfaceCommand : MonoBehaviour
 
             // Bonus items use the same HealthMonster component, with a separate counter for each
             // item type: grenade, health, time and multi.
-            if (hit.collider.tag == "ItemGrenadeTag")
+            else if (hit.collider.tag == "ItemGrenadeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -261,7 +261,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemHealthTag")
+            else if (hit.collider.tag == "ItemHealthTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -272,7 +272,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount + 1;
             }
 
-            if (hit.collider.tag == "ItemTimeTag")
+            else if (hit.collider.tag == "ItemTimeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -283,7 +283,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemMultiTag")
+            else if (hit.collider.tag == "ItemMultiTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -310,7 +310,7 @@ public class InterfaceCommand : MonoBehaviour
                 Destroy(Nothing_Go, 0.4f);
             }
 
-            if (hit.collider.tag == "Monster")
+            else if (hit.collider.tag == "Monster")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -350,7 +350,7 @@ public class InterfaceCommand : MonoBehaviour
                 }
             }
 
-            if (hit.collider.tag == "ItemGrenadeTag")
+            else if (hit.collider.tag == "ItemGrenadeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -361,7 +361,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemHealthTag")
+            else if (hit.collider.tag == "ItemHealthTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -372,7 +372,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount + 1;
             }
 
-            if (hit.collider.tag == "ItemTimeTag")
+            else if (hit.collider.tag == "ItemTimeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -383,7 +383,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemMultiTag")
+            else if (hit.collider.tag == "ItemMultiTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -409,7 +409,7 @@ public class InterfaceCommand : MonoBehaviour
                 Destroy(Nothing_Go, 0.1f);
             }
 
-            if (hit.collider.tag == "Monster")
+            else if (hit.collider.tag == "Monster")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -449,7 +449,7 @@ public class InterfaceCommand : MonoBehaviour
                 }
             }
 
-            if (hit.collider.tag == "ItemGrenadeTag")
+            else if (hit.collider.tag == "ItemGrenadeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -460,7 +460,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemHealthTag")
+            else if (hit.collider.tag == "ItemHealthTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -471,7 +471,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount + 1;
             }
 
-            if (hit.collider.tag == "ItemTimeTag")
+            else if (hit.collider.tag == "ItemTimeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -482,7 +482,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemMultiTag")
+            else if (hit.collider.tag == "ItemMultiTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -507,7 +507,7 @@ public class InterfaceCommand : MonoBehaviour
                 Destroy(Nothing_Go, 0.1f);
             }
 
-            if (hit.collider.tag == "Monster")
+            else if (hit.collider.tag == "Monster")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -547,7 +547,7 @@ public class InterfaceCommand : MonoBehaviour
                 }
             }
 
-            if (hit.collider.tag == "ItemGrenadeTag")
+            else if (hit.collider.tag == "ItemGrenadeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -558,7 +558,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemHealthTag")
+            else if (hit.collider.tag == "ItemHealthTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -569,7 +569,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount + 1;
             }
 
-            if (hit.collider.tag == "ItemTimeTag")
+            else if (hit.collider.tag == "ItemTimeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -580,7 +580,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemMultiTag")
+            else if (hit.collider.tag == "ItemMultiTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -605,7 +605,7 @@ public class InterfaceCommand : MonoBehaviour
                 Destroy(Nothing_Go, 0.1f);
             }
 
-            if (hit.collider.tag == "Monster")
+            else if (hit.collider.tag == "Monster")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -645,7 +645,7 @@ public class InterfaceCommand : MonoBehaviour
                 }
             }
 
-            if (hit.collider.tag == "ItemGrenadeTag")
+            else if (hit.collider.tag == "ItemGrenadeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -656,7 +656,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemHealthTag")
+            else if (hit.collider.tag == "ItemHealthTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -667,7 +667,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount + 1;
             }
 
-            if (hit.collider.tag == "ItemTimeTag")
+            else if (hit.collider.tag == "ItemTimeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -678,7 +678,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemMultiTag")
+            else if (hit.collider.tag == "ItemMultiTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -703,7 +703,7 @@ public class InterfaceCommand : MonoBehaviour
                 Destroy(Nothing_Go, 0.1f);
             }
 
-            if (hit.collider.tag == "Monster")
+            else if (hit.collider.tag == "Monster")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -743,7 +743,7 @@ public class InterfaceCommand : MonoBehaviour
                 }
             }
 
-            if (hit.collider.tag == "ItemGrenadeTag")
+            else if (hit.collider.tag == "ItemGrenadeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -754,7 +754,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemHealthTag")
+            else if (hit.collider.tag == "ItemHealthTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -765,7 +765,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount + 1;
             }
 
-            if (hit.collider.tag == "ItemTimeTag")
+            else if (hit.collider.tag == "ItemTimeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -776,7 +776,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemMultiTag")
+            else if (hit.collider.tag == "ItemMultiTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -801,7 +801,7 @@ public class InterfaceCommand : MonoBehaviour
                 Destroy(Nothing_Go, 0.1f);
             }
 
-            if (hit.collider.tag == "Monster")
+            else if (hit.collider.tag == "Monster")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -841,7 +841,7 @@ public class InterfaceCommand : MonoBehaviour
                 }
             }
 
-            if (hit.collider.tag == "ItemGrenadeTag")
+            else if (hit.collider.tag == "ItemGrenadeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -852,7 +852,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemHealthTag")
+            else if (hit.collider.tag == "ItemHealthTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -863,7 +863,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount + 1;
             }
 
-            if (hit.collider.tag == "ItemTimeTag")
+            else if (hit.collider.tag == "ItemTimeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -874,7 +874,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemMultiTag")
+            else if (hit.collider.tag == "ItemMultiTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -899,7 +899,7 @@ public class InterfaceCommand : MonoBehaviour
                 Destroy(Nothing_Go, 0.1f);
             }
 
-            if (hit.collider.tag == "Monster")
+            else if (hit.collider.tag == "Monster")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -940,7 +940,7 @@ public class InterfaceCommand : MonoBehaviour
                 }
             }
 
-            if (hit.collider.tag == "ItemGrenadeTag")
+            else if (hit.collider.tag == "ItemGrenadeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -951,7 +951,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemHealthTag")
+            else if (hit.collider.tag == "ItemHealthTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -962,7 +962,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount + 1;
             }
 
-            if (hit.collider.tag == "ItemTimeTag")
+            else if (hit.collider.tag == "ItemTimeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -973,7 +973,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemMultiTag")
+            else if (hit.collider.tag == "ItemMultiTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -998,7 +998,7 @@ public class InterfaceCommand : MonoBehaviour
                 Destroy(Nothing_Go, 0.1f);
             }
 
-            if (hit.collider.tag == "Monster")
+            else if (hit.collider.tag == "Monster")
             {
 
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
@@ -1040,7 +1040,7 @@ public class InterfaceCommand : MonoBehaviour
                 }
             }
 
-            if (hit.collider.tag == "ItemGrenadeTag")
+            else if (hit.collider.tag == "ItemGrenadeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -1051,7 +1051,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemHealthTag")
+            else if (hit.collider.tag == "ItemHealthTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -1062,7 +1062,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount + 1;
             }
 
-            if (hit.collider.tag == "ItemTimeTag")
+            else if (hit.collider.tag == "ItemTimeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -1073,7 +1073,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemMultiTag")
+            else if (hit.collider.tag == "ItemMultiTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -1101,7 +1101,7 @@ public class InterfaceCommand : MonoBehaviour
                 Destroy(Nothing_Go, 0.1f);
             }
 
-            if (hit.collider.tag == "Monster")
+            else if (hit.collider.tag == "Monster")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -1142,7 +1142,7 @@ public class InterfaceCommand : MonoBehaviour
                 }
             }
 
-            if (hit.collider.tag == "ItemGrenadeTag")
+            else if (hit.collider.tag == "ItemGrenadeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -1151,7 +1151,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemHealthTag")
+            else if (hit.collider.tag == "ItemHealthTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -1162,7 +1162,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemHealthCount + 1;
             }
 
-            if (hit.collider.tag == "ItemTimeTag")
+            else if (hit.collider.tag == "ItemTimeTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
@@ -1173,7 +1173,7 @@ public class InterfaceCommand : MonoBehaviour
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemTimeCount + 1;
             }
 
-            if (hit.collider.tag == "ItemMultiTag")
+            else if (hit.collider.tag == "ItemMultiTag")
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
