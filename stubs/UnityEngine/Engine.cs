@@ -153,7 +153,8 @@ namespace UnityEngine
 
         public static void Report(Exception e)
         {
-            string where = e.StackTrace == null ? "" : " " + e.StackTrace.Split('\n')[0].Trim();
+            string where = (e.StackTrace ?? "").Split('\n').Select(l => l.Trim()).FirstOrDefault(l => !l.StartsWith("at UnityEngine.") && !l.StartsWith("at System.")) ?? "";
+            where = where == "" ? "" : " " + where;
             Console.Error.WriteLine(e.GetType().Name + ": " + e.Message + where);
         }
 
