@@ -27,9 +27,9 @@ public static class Scenes
         Engine.scenes["Anim_Title"] = AnimTitle;
         Engine.scenes["Menu"] = Menu;
         Engine.scenes["End"] = End;
-        foreach (string rang in new[] { "A", "B", "C", "D", "E" })
+        for (int i = 0; i < 5; i++)
         {
-            LayerMask.names["Rang_" + rang] = LayerMask.names.Count + 8;
+            LayerMask.names["Rang_" + "ABCDE"[i]] = 8 + i;
         }
     }
 

@@ -116,6 +116,7 @@ public class JobTests : Game
         Assert.Equal(1, monster.HealthMonsterCount);
         Assert.NotNull(Find("Impact(Clone)"));
         Assert.NotNull(Find("Blood_Splat_Rang_A(Clone)"));
+        Assert.Null(Find("Blood_Splat_Rang_B(Clone)"));
         Assert.True(Find("Body").GetComponent<Renderer>().material.IsKeywordEnabled("HITEFFECT_ON"));
 
         Then("click");

@@ -104,6 +104,9 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>
+    /// Plays its clip, a list of timed actions in time order, once on scaled time while enabled.
+    /// </summary>
     public class Animator : Behaviour
     {
         public List<(float time, Action<GameObject> action)> clip = new List<(float, Action<GameObject>)>();
@@ -113,11 +116,10 @@ namespace UnityEngine
         void Update()
         {
             played += Time.deltaTime;
-            List<(float time, Action<GameObject> action)> sorted = clip.OrderBy(c => c.time).ToList();
-            while (next < sorted.Count && sorted[next].time <= played)
+            while (next < clip.Count && clip[next].time <= played)
             {
                 next++;
-                sorted[next - 1].action(gameObject);
+                clip[next - 1].action(gameObject);
             }
         }
 
