@@ -57,11 +57,6 @@ namespace UnityEngine
         {
             Engine.kept.Add((GameObject)target);
         }
-
-        internal object CopyFields()
-        {
-            return MemberwiseClone();
-        }
     }
 
     public class GameObject : Object
@@ -235,7 +230,7 @@ namespace UnityEngine
 
         internal virtual Component Copy(GameObject newOwner)
         {
-            Component copy = (Component)CopyFields();
+            Component copy = (Component)MemberwiseClone();
             copy.owner = newOwner;
             return copy;
         }

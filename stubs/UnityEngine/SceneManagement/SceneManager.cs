@@ -6,11 +6,6 @@ namespace UnityEngine.SceneManagement
     {
         public static void LoadScene(string sceneName)
         {
-            if (!Engine.scenes.ContainsKey(sceneName))
-            {
-                Engine.LoadScene(sceneName);
-                return;
-            }
             Engine.sceneToLoad = sceneName;
         }
     }
