@@ -166,7 +166,7 @@ public class InterfaceCommand : MonoBehaviour
             Health_03.SetActive(true);
         }
 
-        if (HealthPlayer == 3)
+        if (HealthPlayer == 3 && !GameOverBool)
         {
             Health_01.SetActive(false);
             Health_02.SetActive(false);
@@ -494,7 +494,7 @@ public class InterfaceCommand : MonoBehaviour
             }
         }
         //Balle_07_ACTIF
-        if (Input.GetMouseButtonDown(0) && !Shooting && !Reloading && Balle_07.activeSelf && !PauseBool && !GameOverBool)
+        if (Input.GetMouseButtonDown(0) && !Shooting && !Reloading && Balle_07.activeSelf && !PauseBool && !GameOverBool && !TimesUpBool)
         {
             // Fires once Balle_10 to Balle_08 are spent. Hit handling matches the Balle_10 block.
             StartCoroutine(Pew());
@@ -1146,6 +1146,8 @@ public class InterfaceCommand : MonoBehaviour
             {
                 GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
                 Destroy(Impact_Go, 0.125f);
+
+                HitEffectBool = true;
                 hit.collider.gameObject.GetComponent<Renderer>().material.EnableKeyword("HITEFFECT_ON");
 
                 hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount = hit.collider.gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount + 1;

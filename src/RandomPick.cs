@@ -48,9 +48,9 @@ public class RandomPick : MonoBehaviour
         {
         StartCoroutine(Pick_Event_Rang_1());
         }
-        // The clone field is set in the same step that sets the flag, so it is non-null whenever
-        // the flag is true here.
-        if(Event_Picked_Rang_1 == true && CurrentEvent_Rang_1_Clone.activeSelf == false)
+        // The clone field is set in the same step that sets the flag; it reads as null here only
+        // once Destroy_Game_Over has destroyed it, and then the row spawns no more.
+        if(Event_Picked_Rang_1 == true && CurrentEvent_Rang_1_Clone != null && CurrentEvent_Rang_1_Clone.activeSelf == false)
         {
             StartCoroutine(Destroy_Event_Rang_1());
         }
@@ -59,7 +59,7 @@ public class RandomPick : MonoBehaviour
         {
         StartCoroutine(Pick_Event_Rang_2());
         }
-        if(Event_Picked_Rang_2 == true && CurrentEvent_Rang_2_Clone.activeSelf == false)
+        if(Event_Picked_Rang_2 == true && CurrentEvent_Rang_2_Clone != null && CurrentEvent_Rang_2_Clone.activeSelf == false)
         {
             StartCoroutine(Destroy_Event_Rang_2());
         }
@@ -68,7 +68,7 @@ public class RandomPick : MonoBehaviour
         {
         StartCoroutine(Pick_Event_Rang_3());
         }
-        if(Event_Picked_Rang_3 == true && CurrentEvent_Rang_3_Clone.activeSelf == false)
+        if(Event_Picked_Rang_3 == true && CurrentEvent_Rang_3_Clone != null && CurrentEvent_Rang_3_Clone.activeSelf == false)
         {
             StartCoroutine(Destroy_Event_Rang_3());
         }

@@ -118,21 +118,20 @@ public class StartColor : MonoBehaviour
             Destroy(Score_Instantiate, 0.35f);
         }
 
-        // Both branches do the same thing, so the grenade UI state does not change the outcome;
-        // the grenade marker lives 10.35 seconds, unlike the 0.35 seconds of the other pickups.
+        // Both branches do the same thing, so the grenade UI state does not change the outcome.
         if (gameObject.GetComponentInParent<HealthMonster>().HealthItemGrenadeCount == 1 && PickedUp_Grenade_Bool == false)
         {
             if (InterfaceCommand.Grenade_UI_01.activeSelf == false)
             {
                 PickedUp_Grenade_Bool = true;
                 GameObject BonusPickup = Instantiate(Pickedup_Grenade, new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, 10), Quaternion.identity);
-                Destroy(BonusPickup, 10.35f);
+                Destroy(BonusPickup, 0.35f);
             }
             else
             {
                 PickedUp_Grenade_Bool = true;
                 GameObject BonusPickup = Instantiate(Pickedup_Grenade, new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, 10), Quaternion.identity);
-                Destroy(BonusPickup, 10.35f);
+                Destroy(BonusPickup, 0.35f);
             }
             
         }

@@ -258,6 +258,8 @@ public class JobTests : Game
         Assert.True(Shown("GameOverButton"));
         Then("wait 0.5");
         Assert.Equal(0, Get<Score>("Score").score);
+        Assert.True(Shown("Score"));
+        Assert.Equal("", errors.ToString());
         Then("press GameOverButton", "wait 1.2");
         Assert.True(Shown("StartButton"));
     }

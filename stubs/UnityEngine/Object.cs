@@ -33,6 +33,16 @@ namespace UnityEngine
             }
         }
 
+        public static bool operator ==(Object a, Object b)
+        {
+            return ReferenceEquals(a, b) || (a is null || a.destroyed) && (b is null || b.destroyed);
+        }
+
+        public static bool operator !=(Object a, Object b)
+        {
+            return !(a == b);
+        }
+
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             GameObject source = original as GameObject;
