@@ -192,7 +192,7 @@ public class InterfaceCommand : MonoBehaviour
             // A shot at empty space spawns the Nothing marker at the cursor.
             if (hit.collider == null)
             {
-                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                 Destroy(Nothing_Go, 0.1f);
             }
 
@@ -204,7 +204,7 @@ public class InterfaceCommand : MonoBehaviour
             {
                 // The impact effect lives 0.125 s and spawns at z 10. The blood splats and the
                 // miss marker spawn at z 0.
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 // While HitEffectBool is true, the keyword reset at the end of Update is skipped,
@@ -219,31 +219,31 @@ public class InterfaceCommand : MonoBehaviour
                 // lasts 0.4 s.
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_A"))
                 {
-                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_A_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_B"))
                 {
-                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_B_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_C"))
                 {
-                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_C_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_D"))
                 {
-                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_D_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_E"))
                 {
-                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_E_Go, 0.4f);
                 }
             }
@@ -252,7 +252,7 @@ public class InterfaceCommand : MonoBehaviour
             // item type: grenade, health, time and multi.
             else if (hit.collider.tag == "ItemGrenadeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -263,7 +263,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemHealthTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -274,7 +274,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemTimeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -285,7 +285,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemMultiTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -306,13 +306,13 @@ public class InterfaceCommand : MonoBehaviour
 
             if (hit.collider == null)
             {
-                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                 Destroy(Nothing_Go, 0.4f);
             }
 
             else if (hit.collider.tag == "Monster")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
                 HitEffectBool = true;
                 hit.collider.gameObject.GetComponent<Renderer>().material.EnableKeyword("HITEFFECT_ON");
@@ -321,38 +321,38 @@ public class InterfaceCommand : MonoBehaviour
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_A"))
                 {
-                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_A_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_B"))
                 {
-                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_B_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_C"))
                 {
-                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_C_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_D"))
                 {
-                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_D_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_E"))
                 {
-                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_E_Go, 0.4f);
                 }
             }
 
             else if (hit.collider.tag == "ItemGrenadeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -363,7 +363,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemHealthTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -374,7 +374,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemTimeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -385,7 +385,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemMultiTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -405,13 +405,13 @@ public class InterfaceCommand : MonoBehaviour
 
             if (hit.collider == null)
             {
-                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                 Destroy(Nothing_Go, 0.1f);
             }
 
             else if (hit.collider.tag == "Monster")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
                 HitEffectBool = true;
                 hit.collider.gameObject.GetComponent<Renderer>().material.EnableKeyword("HITEFFECT_ON");
@@ -420,38 +420,38 @@ public class InterfaceCommand : MonoBehaviour
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_A"))
                 {
-                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_A_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_B"))
                 {
-                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_B_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_C"))
                 {
-                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_C_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_D"))
                 {
-                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_D_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_E"))
                 {
-                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_E_Go, 0.4f);
                 }
             }
 
             else if (hit.collider.tag == "ItemGrenadeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -462,7 +462,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemHealthTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -473,7 +473,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemTimeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -484,7 +484,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemMultiTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -503,13 +503,13 @@ public class InterfaceCommand : MonoBehaviour
 
             if (hit.collider == null)
             {
-                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                 Destroy(Nothing_Go, 0.1f);
             }
 
             else if (hit.collider.tag == "Monster")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
                 HitEffectBool = true;
                 hit.collider.gameObject.GetComponent<Renderer>().material.EnableKeyword("HITEFFECT_ON");
@@ -518,38 +518,38 @@ public class InterfaceCommand : MonoBehaviour
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_A"))
                 {
-                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_A_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_B"))
                 {
-                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_B_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_C"))
                 {
-                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_C_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_D"))
                 {
-                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_D_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_E"))
                 {
-                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_E_Go, 0.4f);
                 }
             }
 
             else if (hit.collider.tag == "ItemGrenadeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -560,7 +560,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemHealthTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -571,7 +571,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemTimeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -582,7 +582,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemMultiTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -601,13 +601,13 @@ public class InterfaceCommand : MonoBehaviour
 
             if (hit.collider == null)
             {
-                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                 Destroy(Nothing_Go, 0.1f);
             }
 
             else if (hit.collider.tag == "Monster")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
                 HitEffectBool = true;
                 hit.collider.gameObject.GetComponent<Renderer>().material.EnableKeyword("HITEFFECT_ON");
@@ -616,38 +616,38 @@ public class InterfaceCommand : MonoBehaviour
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_A"))
                 {
-                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_A_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_B"))
                 {
-                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_B_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_C"))
                 {
-                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_C_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_D"))
                 {
-                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_D_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_E"))
                 {
-                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_E_Go, 0.4f);
                 }
             }
 
             else if (hit.collider.tag == "ItemGrenadeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -658,7 +658,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemHealthTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -669,7 +669,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemTimeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -680,7 +680,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemMultiTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -699,13 +699,13 @@ public class InterfaceCommand : MonoBehaviour
 
             if (hit.collider == null)
             {
-                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                 Destroy(Nothing_Go, 0.1f);
             }
 
             else if (hit.collider.tag == "Monster")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
                 HitEffectBool = true;
                 hit.collider.gameObject.GetComponent<Renderer>().material.EnableKeyword("HITEFFECT_ON");
@@ -714,38 +714,38 @@ public class InterfaceCommand : MonoBehaviour
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_A"))
                 {
-                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_A_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_B"))
                 {
-                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_B_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_C"))
                 {
-                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_C_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_D"))
                 {
-                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_D_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_E"))
                 {
-                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_E_Go, 0.4f);
                 }
             }
 
             else if (hit.collider.tag == "ItemGrenadeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -756,7 +756,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemHealthTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -767,7 +767,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemTimeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -778,7 +778,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemMultiTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -797,13 +797,13 @@ public class InterfaceCommand : MonoBehaviour
 
             if (hit.collider == null)
             {
-                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                 Destroy(Nothing_Go, 0.1f);
             }
 
             else if (hit.collider.tag == "Monster")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
                 HitEffectBool = true;
                 hit.collider.gameObject.GetComponent<Renderer>().material.EnableKeyword("HITEFFECT_ON");
@@ -812,38 +812,38 @@ public class InterfaceCommand : MonoBehaviour
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_A"))
                 {
-                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_A_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_B"))
                 {
-                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_B_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_C"))
                 {
-                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_C_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_D"))
                 {
-                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_D_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_E"))
                 {
-                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_E_Go, 0.4f);
                 }
             }
 
             else if (hit.collider.tag == "ItemGrenadeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -854,7 +854,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemHealthTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -865,7 +865,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemTimeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -876,7 +876,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemMultiTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -895,13 +895,13 @@ public class InterfaceCommand : MonoBehaviour
 
             if (hit.collider == null)
             {
-                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                 Destroy(Nothing_Go, 0.1f);
             }
 
             else if (hit.collider.tag == "Monster")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -911,38 +911,38 @@ public class InterfaceCommand : MonoBehaviour
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_A"))
                 {
-                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_A_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_B"))
                 {
-                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_B_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_C"))
                 {
-                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_C_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_D"))
                 {
-                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_D_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_E"))
                 {
-                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_E_Go, 0.4f);
                 }
             }
 
             else if (hit.collider.tag == "ItemGrenadeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -953,7 +953,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemHealthTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -964,7 +964,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemTimeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -975,7 +975,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemMultiTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -994,14 +994,14 @@ public class InterfaceCommand : MonoBehaviour
 
             if (hit.collider == null)
             {
-                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                 Destroy(Nothing_Go, 0.1f);
             }
 
             else if (hit.collider.tag == "Monster")
             {
 
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -1011,38 +1011,38 @@ public class InterfaceCommand : MonoBehaviour
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_A"))
                 {
-                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_A_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_B"))
                 {
-                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_B_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_C"))
                 {
-                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_C_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_D"))
                 {
-                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_D_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_E"))
                 {
-                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_E_Go, 0.4f);
                 }
             }
 
             else if (hit.collider.tag == "ItemGrenadeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -1053,7 +1053,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemHealthTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -1064,7 +1064,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemTimeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -1075,7 +1075,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemMultiTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -1097,13 +1097,13 @@ public class InterfaceCommand : MonoBehaviour
 
             if (hit.collider == null)
             {
-                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                GameObject Nothing_Go = Instantiate(Nothing, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                 Destroy(Nothing_Go, 0.1f);
             }
 
             else if (hit.collider.tag == "Monster")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -1113,38 +1113,38 @@ public class InterfaceCommand : MonoBehaviour
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_A"))
                 {
-                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_A_Go = Instantiate(Blood_Splat_Rang_A, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_A_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_B"))
                 {
-                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_B_Go = Instantiate(Blood_Splat_Rang_B, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_B_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_C"))
                 {
-                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_C_Go = Instantiate(Blood_Splat_Rang_C, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_C_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_D"))
                 {
-                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_D_Go = Instantiate(Blood_Splat_Rang_D, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_D_Go, 0.4f);
                 }
 
                 if (hit.collider.gameObject.layer == LayerMask.NameToLayer("Rang_E"))
                 {
-                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                    GameObject Blood_Splat_Rang_E_Go = Instantiate(Blood_Splat_Rang_E, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                     Destroy(Blood_Splat_Rang_E_Go, 0.4f);
                 }
             }
 
             else if (hit.collider.tag == "ItemGrenadeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -1155,7 +1155,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemHealthTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -1166,7 +1166,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemTimeTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -1177,7 +1177,7 @@ public class InterfaceCommand : MonoBehaviour
 
             else if (hit.collider.tag == "ItemMultiTag")
             {
-                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+                GameObject Impact_Go = Instantiate(Impact, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
                 Destroy(Impact_Go, 0.125f);
 
                 HitEffectBool = true;
@@ -1193,7 +1193,7 @@ public class InterfaceCommand : MonoBehaviour
             // Only Balle_01 is tested because rounds are spent from 10 down to 01, so an inactive
             // Balle_01 means the gun is empty. On the click that fires Balle_01, Shooting is
             // already true, so that click shows no empty-gun marker.
-            GameObject EmptyGun_Go = Instantiate(EmptyGun, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity) as GameObject;
+            GameObject EmptyGun_Go = Instantiate(EmptyGun, new Vector3(Shoot_Position.x, Shoot_Position.y, 10), Quaternion.identity);
             Destroy(EmptyGun_Go, 0.25f);
         }
 
@@ -1218,7 +1218,7 @@ public class InterfaceCommand : MonoBehaviour
             }
             else
             {
-                GameObject Empty_Go = Instantiate(Empty_Wrong, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity) as GameObject;
+                GameObject Empty_Go = Instantiate(Empty_Wrong, new Vector3(Shoot_Position.x, Shoot_Position.y, 0), Quaternion.identity);
                 Destroy(Empty_Go, 0.1f);
             }
 
