@@ -171,12 +171,12 @@ public class Highscore : MonoBehaviour
     /// </summary>
     private void setValue(int highscore)
     {
-        int number2 = 1;
+        int place = 1;
         for (int i = 0; i < field.Length; i++)
         {
-            int index = (highscore / number2) % 10;
-            Print(i, index, i);
-            number2 = number2 * 10;
+            int digit = (highscore / place) % 10;
+            Print(i, digit, i);
+            place = place * 10;
         }
     }
 
@@ -184,9 +184,9 @@ public class Highscore : MonoBehaviour
     /// The digit value indexes number, so number needs entries 0–9. Parenting to the field makes
     /// the digit follow it.
     /// </summary>
-    private void Print(int activeObj, int highscore, int field)
+    private void Print(int activeObj, int digit, int field)
     {
-        activeobj[activeObj] = Instantiate(number[highscore], this.field[field].position, this.field[field].rotation);
+        activeobj[activeObj] = Instantiate(number[digit], this.field[field].position, this.field[field].rotation);
         activeobj[activeObj].name = this.field[field].name;
         activeobj[activeObj].transform.parent = this.field[field];
     }

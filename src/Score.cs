@@ -49,23 +49,23 @@ public class Score : MonoBehaviour
 
     void setValue(int score)
     {
-        // count is 1, 10, 100..., so field i shows digit i counted from the right. For 4725: i=0
+        // place is 1, 10, 100..., so field i shows digit i counted from the right. For 4725: i=0
         // gives 5, i=1 gives 2, i=2 gives 7.
-        int count = 1;
+        int place = 1;
         for (int i = 0; i < field.Length; i++)
         {
-           int count2 = (int) (score / count % 10);
-           Print(i, count2, i);
-            count *= 10;
+           int digit = score / place % 10;
+           Print(i, digit, i);
+            place *= 10;
 
         }
     }
 
-    void Print(int activeObj, int score, int field)
+    void Print(int activeObj, int digit, int field)
     {
         // number must hold ten prefabs, indexed by digit 0-9; a negative score gives a negative
         // digit and throws.
-        activeobj[activeObj] = Instantiate(number[score], this.field[field].position, this.field[field].rotation);
+        activeobj[activeObj] = Instantiate(number[digit], this.field[field].position, this.field[field].rotation);
         activeobj[activeObj].name = this.field[field].name;
         activeobj[activeObj].transform.parent = this.field[field];
     }

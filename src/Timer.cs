@@ -149,22 +149,22 @@ public class Timer : MonoBehaviour
 
     void setValue(int chronoTime)
     {
-        int d = 1;
+        int place = 1;
         for (int i = 0; i < field.Length; i++)
         {
             // Field i shows the i-th decimal digit from the right: for 47 with two fields, field 0
             // gets 47 / 1 % 10 = 7 and field 1 gets 47 / 10 % 10 = 4. Digits beyond the field
             // count are dropped.
-            int r = chronoTime / d % 10;
-            Print(i, r, i);
-            d = d * 10;
+            int digit = chronoTime / place % 10;
+            Print(i, digit, i);
+            place = place * 10;
         }
     }
 
-    void Print(int activeObj, int chronoTime, int field)
+    void Print(int activeObj, int digit, int field)
     {
         // number must hold ten prefabs indexed by digit value 0 to 9.
-        activeobj[activeObj] = Instantiate(number[chronoTime], this.field[field].position, this.field[field].rotation);
+        activeobj[activeObj] = Instantiate(number[digit], this.field[field].position, this.field[field].rotation);
         activeobj[activeObj].name = this.field[field].name;
         activeobj[activeObj].transform.parent = this.field[field];
     }
