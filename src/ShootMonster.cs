@@ -21,9 +21,9 @@ public class ShootMonster : MonoBehaviour
             if(hit.collider != null && hit.collider.tag == "Monster")
             {
             // The copy is placed at the cursor at z 10 and removed after 0.1 s.
-            GameObject d = Instantiate(Impact, new Vector3(mousePos.x, mousePos.y, 10), Quaternion.identity);
+            GameObject Impact_Go = Instantiate(Impact, new Vector3(mousePos.x, mousePos.y, 10), Quaternion.identity);
             Debug.Log("PEW PEW PEW" + hit.transform.name);
-            Destroy(d, 0.1f);
+            Destroy(Impact_Go, 0.1f);
             }
 
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Scene loaders with no callers shown here; the methods are private and take no arguments.
+/// Scene loaders that animation events call by name; the methods are private and take no arguments.
 /// </summary>
 public class TitleToMenu : MonoBehaviour
 {

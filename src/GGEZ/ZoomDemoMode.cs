@@ -1,6 +1,6 @@
 namespace GGEZ {
     /// <summary>
-    /// Three named modes in the GGEZ namespace; nothing shown here uses them.
+    /// Three named modes in the GGEZ namespace; no script uses them.
     /// </summary>
     public enum ZoomDemoMode {
         Bubbling,
